@@ -1,0 +1,19 @@
+using System;
+using EvnoTec.ZaldeLix.Runtime;
+using EvnoTec.ZaldeLix.Geometry;
+
+namespace EvnoTec.ZaldeLix.BoundaryRepresentation
+{
+	[ WrapperAttribute( "ZcBrEdge" ) ]
+	public sealed class Edge : BrepEntity
+	{
+		unsafe internal ZcBrEdge* GetUnmanagedObject()
+		{
+			return (ZcBrEdge*)UnmanagedObject.ToPointer();
+		}
+
+		internal Edge(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+	}
+}
