@@ -15,5 +15,17 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
 		internal Edge(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{
 		}
+
+		public EdgeLoopCollection GetLoopsStartingFrom(BoundaryLoop startFrom)
+		{
+			return new EdgeLoopCollection(this, startFrom);
+		}
+		public EdgeLoopCollection Loops
+		{
+			get
+			{
+				return new EdgeLoopCollection(this, null);
+			}
+		}
 	}
 }

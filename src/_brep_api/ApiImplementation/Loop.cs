@@ -116,6 +116,31 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
 		}
 	}
 
+	public sealed class ShellFaceCollection : IEnumerable<Face>
+	{
+		Shell m_shell;
+		Face m_face;
+
+		public ShellFaceEnumerator GetEnumerator()
+		{
+			return new ShellFaceEnumerator(m_shell, m_face);
+		}
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+		IEnumerator<Face> System.Collections.Generic.IEnumerable<Face>.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+
+		internal ShellFaceCollection(Shell shell, Face face)
+		{
+			m_shell = shell;
+			m_face = face;
+		}
+	}
+
 	public sealed class EdgeLoopCollection : IEnumerable<BoundaryLoop>
 	{
 		Edge m_edge;
@@ -187,6 +212,31 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
 		internal LoopEdgeCollection(BoundaryLoop loop, Edge edge)
 		{
 			m_edge = edge;
+			m_loop = loop;
+		}
+	}
+
+	public sealed class LoopVertexCollection : IEnumerable<Vertex>
+	{
+		Vertex m_vertex;
+		BoundaryLoop m_loop;
+
+		public LoopVertexEnumerator GetEnumerator()
+		{
+			return new LoopVertexEnumerator(m_loop, m_vertex);
+		}
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+		IEnumerator<Vertex> System.Collections.Generic.IEnumerable<Vertex>.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+
+		internal LoopVertexCollection(BoundaryLoop loop, Vertex vertex)
+		{
+			m_vertex = vertex;
 			m_loop = loop;
 		}
 	}

@@ -16,5 +16,17 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
 		internal Shell(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{
 		}
+
+		public ShellFaceCollection GetFacesStartingFrom(Face startFrom)
+		{
+			return new ShellFaceCollection(this, startFrom);
+		}
+		public ShellFaceCollection Faces
+		{
+			get
+			{
+				return new ShellFaceCollection(this, null);
+			}
+		}
 	}
 }
