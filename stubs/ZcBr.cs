@@ -114,7 +114,6 @@ public struct ZcBrBrep
 					if (!edges.ContainsKey(key))
 						edges[key] = new ZcBrNode(typeof(ZcBrEdge), "e" + key.Item1 + "-" + key.Item2);
 					brep.Link(vertices[v]);
-					brep.Link(vertices[w]);
 					brep.Link(edges[key]);
 					loop.Link(vertices[v]);
 					loop.Link(edges[key]);
