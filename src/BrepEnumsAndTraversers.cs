@@ -49,8 +49,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
 
         internal unsafe ZcBrTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrTraverser*)pointer.ToPointer();
+            return (ZcBrTraverser*)UnmanagedObject.ToPointer();
         }
     }
 
@@ -58,8 +57,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrBrepComplexTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrBrepComplexTraverser*)pointer.ToPointer();
+            return (ZcBrBrepComplexTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -72,8 +70,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrBrepEdgeTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrBrepEdgeTraverser*)pointer.ToPointer();
+            return (ZcBrBrepEdgeTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -86,8 +83,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrBrepFaceTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrBrepFaceTraverser*)pointer.ToPointer();
+            return (ZcBrBrepFaceTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -100,8 +96,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrBrepShellTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrBrepShellTraverser*)pointer.ToPointer();
+            return (ZcBrBrepShellTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -114,8 +109,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrBrepVertexTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrBrepVertexTraverser*)pointer.ToPointer();
+            return (ZcBrBrepVertexTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -128,8 +122,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrVertexLoopTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrVertexLoopTraverser*)pointer.ToPointer();
+            return (ZcBrVertexLoopTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -142,8 +135,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrVertexEdgeTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrVertexEdgeTraverser*)pointer.ToPointer();
+            return (ZcBrVertexEdgeTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -156,8 +148,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrComplexShellTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrComplexShellTraverser*)pointer.ToPointer();
+            return (ZcBrComplexShellTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -170,8 +161,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrEdgeLoopTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrEdgeLoopTraverser*)pointer.ToPointer();
+            return (ZcBrEdgeLoopTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -184,8 +174,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrFaceLoopTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrFaceLoopTraverser*)pointer.ToPointer();
+            return (ZcBrFaceLoopTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -198,8 +187,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrLoopEdgeTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrLoopEdgeTraverser*)pointer.ToPointer();
+            return (ZcBrLoopEdgeTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -212,8 +200,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrLoopVertexTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrLoopVertexTraverser*)pointer.ToPointer();
+            return (ZcBrLoopVertexTraverser*)UnmanagedObject.ToPointer();
         }
 
         protected sealed override object IEnumeratorCurrent
@@ -226,8 +213,7 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
     {
         internal new unsafe ZcBrShellFaceTraverser* GetUnmanagedObject()
         {
-            IntPtr pointer = base.UnmanagedObject;
-            return (ZcBrShellFaceTraverser*)pointer.ToPointer();
+            return (ZcBrShellFaceTraverser*)UnmanagedObject.ToPointer();
         }
     }
 }
