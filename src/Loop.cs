@@ -184,9 +184,9 @@ namespace EvnoTec.ZaldeLix.BoundaryRepresentation
 			return GetEnumerator();
 		}
 
-		internal FaceLoopCollection(Face Face, BoundaryLoop loop)
+		internal FaceLoopCollection(Face face, BoundaryLoop loop)
 		{
-			m_face = Face;
+			m_face = face;
 			m_loop = loop;
 		}
 	}
